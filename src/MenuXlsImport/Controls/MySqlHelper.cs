@@ -1,5 +1,4 @@
 using MySqlConnector;
-using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
