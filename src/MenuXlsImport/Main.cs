@@ -534,14 +534,13 @@ namespace MenuXlsImport
                 // their rows must line up one-to-one.
                 Worksheet sheet = excel.ImportWorkbook(0);
                 Worksheet sheet2 = excel.ImportWorkbook(2);
-                if (sheet == null)
+                if (sheet == null || sheet2 == null)
                 {
                     return;
                 }
                 int columns = sheet.Columns.Length;
                 int rows = sheet.Rows.Length;
-                rows = rows + 31;//因为一个productID 31列全部为空了，不设置的话execute不执行
-                // sheet2 is used without a null check. Only sheet is checked above.
+                rows = Math.Max(rows, excel.ImportWorkbook(1).Rows.Length);//一个productID的31列可以全部为空，所以行数取到名称表的最后一行
                 int columns2 = sheet2.Columns.Length;
 
                 List<MySqlParameter> myParams= new List<MySqlParameter>();
@@ -572,8 +571,7 @@ namespace MenuXlsImport
                 string sql = "insert into products (" + parameterString + ") values(" + columnString + ")";
                 string sql2 = "insert into products_ext (" + parameterString2 + ") values(" + columnString2 + ")";
                 // Data starts at row 2 because row 1 holds the column names. The loop runs to
-                // rows, which includes the 31 added above. Empty cells past the data are read as
-                // well.
+                // rows, the last row of the products or the names sheet, whichever is further.
                 for (int i = 2; i <= rows; i++)
                 {
                     for (int j = 1; j <= columns; j++)
@@ -630,8 +628,8 @@ namespace MenuXlsImport
                         MySqlHelper.ExecuteNonQuery(MySqlHelper.Conn, CommandType.Text, sql6, new MySqlParameter[] { new MySqlParameter("@products_id", id) });
                         // The sheet category number is shifted down by one before use. For
                         // example, 5 in column D is stored as categories_id 4. An empty cell
-                        // converts to 0, which gives -1.
-                        int categories_id = Convert.ToInt32(sheet3.Range["D" + i].Value)-1;
+                        // gives -1.
+                        int categories_id = sheet3.Range["D" + i].Value == "" ? -1 : Convert.ToInt32(sheet3.Range["D" + i].Value) - 1;
                         // The insert lists no column names, so the table must have exactly two
                         // columns in the order (products_id, categories_id).
                         string sql7 = "insert into products_to_categories values(@products_id,@categories_id)";
@@ -670,7 +668,7 @@ namespace MenuXlsImport
 
                 // The tables are emptied one by one, not in a single transaction. If one fails,
                 // the tables before it are already empty, and the rest are left as they were. The
-                // error only goes to the console.
+                // error is shown in a message box.
                 try
                 {
                    
@@ -702,7 +700,7 @@ namespace MenuXlsImport
                 catch (Exception ex)
                 {
 
-                    Console.WriteLine(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
 
 
@@ -724,8 +722,8 @@ namespace MenuXlsImport
             if (MessageBox.Show("清空后无法恢复，确定清空菜单吗？", "确定清空菜单吗？", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
     
-                // Any exception is swallowed without a message. The tables after the failing one
-                // are not emptied.
+                // Any exception shows its message. The tables after the failing one are not
+                // emptied.
                 try
                 {
                     //菜单表
@@ -781,9 +779,9 @@ namespace MenuXlsImport
 
 
                 }
-                catch 
+                catch (Exception ex)
                 {
-                   
+                    MessageBox.Show(ex.Message);
                 }
 
             }
@@ -825,13 +823,13 @@ namespace MenuXlsImport
                               new List<string>()
                               {
                                     "admin", "admin_access_tokens", "batch_histories", "call_history", "customers", "driver", "failed_jobs", "gift_card", "gift_card_history", "gift_card_lists", "language_lists", "language_system_lists", "languages", "menu_addons",
-                                    "menu_categories", "menu_categories_to_items", "menu_course", "menu_groups", "menu_item_to_modifies", "menu_item_to_printers", "menu_item_to_sections",
+                                    "menu_categories", "menu_categories_to_items", "menu_category_to_modifies", "menu_course", "menu_groups", "menu_item_to_happy_hour", "menu_item_to_modifies", "menu_item_to_printers", "menu_item_to_sections",
                                     "menu_item_variants", "menu_items", "menu_price_lists", "menu_section_items", "menu_section_modifies", "menu_sections", "migrations",
                                     "modify_categories", "modify_item_to_printers", "modify_items", "order_items", "order_items_additionals", "order_lists", "order_payments",
                                     "order_scheduled", "order_split_items", "order_splits", "order_void_lists", "payment_refund_lists", "payment_void_lists", "personal_access_tokens",
-                                    "platform_lists", "setting_cash_drawer_lists", "setting_config_lists", "setting_config_options", "setting_discount_lists", "setting_modifies_to_items",
+                                    "platform_lists", "promotion_happy_hour_list", "setting_cash_drawer_lists", "setting_config_lists", "setting_config_options", "setting_discount_lists", "setting_modifies_to_items",
                                     "setting_printer_formats", "setting_printer_lists", "setting_printer_templates", "setting_station_lists", "setting_station_options", "setting_tax_lists",
-                                    "setting_terminal_lists", "setting_tickets", "setting_tips_lists", "system_dashboard_lists", "system_permissions", "system_role_permissions",
+                                    "setting_terminal_lists", "setting_tickets", "setting_tips_lists", "setting_warehouse_lists", "system_dashboard_lists", "system_permissions", "system_role_permissions",
                                     "system_role_users", "system_roles", "users", "zone_table_reserve", "zone_tables", "zones"
                               };
                             mb.ExportToFile(path);

@@ -3,6 +3,7 @@
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -23,14 +24,22 @@ namespace Spire.Xls
         /// </summary>
         public Workbook()
         {
+            CreateEmptySheets(3);
+        }
+
+        public List<Worksheet> Worksheets => Enumerable.Range(0, book.NumberOfSheets).Select(i => new Worksheet(book.GetSheetAt(i))).ToList();
+
+        /// <summary>
+        /// Replaces the sheets with the given number of empty ones, named Sheet1, Sheet2 and on.
+        /// </summary>
+        public void CreateEmptySheets(int count)
+        {
             book = new XSSFWorkbook();
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= count; i++)
             {
                 book.CreateSheet("Sheet" + i);
             }
         }
-
-        public Worksheet[] Worksheets => Enumerable.Range(0, book.NumberOfSheets).Select(i => new Worksheet(book.GetSheetAt(i))).ToArray();
 
         /// <summary>
         /// Reads an .xls or an .xlsx file.

@@ -53,6 +53,10 @@ namespace MenuXlsImport.Controls
         public void FillSheet(ArrayList lists)
         {
             Workbook workbook = new Workbook();
+            if (lists.Count > workbook.Worksheets.Count)
+            {
+                workbook.CreateEmptySheets(lists.Count);
+            }
             foreach (var v in lists)
             {
                 Worksheet sheet = workbook.Worksheets[lists.IndexOf(v)];
@@ -66,6 +70,10 @@ namespace MenuXlsImport.Controls
         public void FillSheet(Dictionary<string, string> lists, int page)
         {
             Workbook workbook = new Workbook();
+            if (page >= workbook.Worksheets.Count)
+            {
+                workbook.CreateEmptySheets(page + 1);
+            }
             Worksheet sheet = workbook.Worksheets[page];
             foreach (var v in lists)
             {
