@@ -27,9 +27,9 @@ namespace MenuXlsImport.Entity.Menus
         [JsonProperty, Column(Name = "updated_at", DbType = "timestamp", CanUpdate = false, CanInsert = false)]
         public DateTime? UpdatedAt { get; set; } = DateTime.Now;
         /// <summary>
-        /// Both navigations resolve through this row's Id, not ModifyId.
+        /// Modify resolves through ModifyId; ModifyLists through this row's key.
         /// </summary>
-        [Navigate("Id")]
+        [Navigate("ModifyId")]
         public ModifyItems Modify { get; set; }
         [Navigate("Id")]
         public List<ModifyItems> ModifyLists { get; set; }

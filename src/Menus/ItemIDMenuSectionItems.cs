@@ -55,9 +55,9 @@ namespace MenuXlsImport.Entity.Menus
         [JsonProperty, Column(Name = "updated_at", DbType = "timestamp", CanUpdate = false, CanInsert = false)]
         public DateTime? UpdatedAt { get; set; } = DateTime.Now;
         /// <summary>
-        /// Navigates via this row's Id, not ItemId, and is serialized to JSON along with the rest.
+        /// Navigates via this row's ItemId, and is serialized to JSON along with the rest.
         /// </summary>
-        [JsonProperty, Navigate("Id")]
+        [JsonProperty, Navigate("ItemId")]
         public MenuItems Item { get; set; }
         [JsonProperty, Navigate("Id")]
         public List<MenuItems> Items { get; set; }

@@ -56,9 +56,9 @@ namespace MenuXlsImport.Entity.Menus
         [JsonProperty, Column(Name = "updated_at", DbType = "timestamp", CanUpdate = false, CanInsert = false)]
         public DateTime? UpdatedAt { get; set; } = DateTime.Now;
         /// <summary>
-        /// Modify and Modifies navigate through this row's Id, not ItemId.
+        /// Modify and Modifies navigate through this row's ItemId.
         /// </summary>
-        [JsonProperty, Navigate("Id")]
+        [JsonProperty, Navigate("ItemId")]
         public ModifyItems Modify { get; set; }
         [JsonProperty, Navigate("Id")]
         public List<ModifyItems> Modifies { get; set; }

@@ -41,9 +41,10 @@ namespace MenuXlsImport.Entity.Menus
         public System.DateTime? UpdatedAt{ get;set;}
 
         /// <summary>
-        /// Both navigations match on Id; they are not serialized because they lack JsonProperty.
+        /// Modify matches on ModifyId and ModifyLists on Id; they are not serialized because they
+        /// lack JsonProperty.
         /// </summary>
-        [Navigate("Id")]
+        [Navigate("ModifyId")]
         public ModifyItems Modify { get; set; }
 
         [Navigate("Id")]

@@ -89,11 +89,11 @@ namespace MenuXlsImport.Entity.Menus
         public DateTime? UpdatedAt { get; set; }
 
         /// <summary>
-        /// Both navigations match on Id and are serialized, so the linked menu item is written out
-        /// in full.
+        /// Item matches on ItemId and Items on Id; both are serialized, so the linked menu item is
+        /// written out in full.
         /// </summary>
         [JsonProperty]
-        [Navigate("Id")]
+        [Navigate("ItemId")]
         public MenuItems Item { get; set; }
 
         [JsonProperty]

@@ -87,10 +87,10 @@ namespace MenuXlsImport.Entity.Menus
         public DateTime? UpdatedAt { get; set; }
 
         /// <summary>
-        /// Both navigations match on Id and are serialized with the row.
+        /// Modify matches on ItemId and Modifies on Id; both are serialized with the row.
         /// </summary>
         [JsonProperty]
-        [Navigate("Id")]
+        [Navigate("ItemId")]
         public ModifyItems Modify { get; set; }
 
         [JsonProperty]

@@ -51,11 +51,10 @@ namespace MenuXlsImport.Entity.Order
         public DateTime UpdatedAt { get; set; }
 
         /// <summary>
-        /// Serialized with the record; FreeSql resolves it through the name "Id", so renaming the
-        /// key on OrderItems breaks this link.
+        /// Serialized with the record; FreeSql joins this row's OrderItemId to the order item.
         /// </summary>
         [JsonProperty]
-        [Navigate("Id")]
+        [Navigate("OrderItemId")]
         public OrderItems Item { get; set; }
     }
 }

@@ -45,9 +45,10 @@ namespace MenuXlsImport.Entity.Menus.MiddleTable
 
         #region 级联数据获取
         /// <summary>
-        /// These join this link row's Id with ModifyItems.Id, not ModifyId, and are not serialised.
+        /// Modify joins this link row's ModifyId with ModifyItems.Id, ModifyLists its key; neither
+        /// is serialised.
         /// </summary>
-        [Navigate("Id")]
+        [Navigate("ModifyId")]
         public Entity.Menus.ModifyItems Modify { get; set; }
 
         [Navigate("Id")]
