@@ -72,15 +72,15 @@ namespace MenuXlsImport
         private void Import_group_Click(object sender, EventArgs e)
         {
          
-            OpenFileDialog saveFileDialog = new OpenFileDialog();
-            saveFileDialog.InitialDirectory = "C:\\";
-            saveFileDialog.Filter = "excel xls|*.xls";
-            saveFileDialog.FileName = "*.xls";
-            saveFileDialog.DefaultExt = "xls";
-            saveFileDialog.Title = "Open File";
-            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = "C:\\";
+            openFileDialog.Filter = "excel xls|*.xls";
+            openFileDialog.FileName = "*.xls";
+            openFileDialog.DefaultExt = "xls";
+            openFileDialog.Title = "Open File";
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                ExcelOP excel = new ExcelOP(saveFileDialog.FileName);
+                ExcelOP excel = new ExcelOP(openFileDialog.FileName);
                 // Order matters: groups, then categories, then category-to-item links, then menu
                 // items, then modifier categories, then modifier items. Sheet indexes are 0, 1, 5,
                 // 2, 3, 4, so the sheet order in the workbook does not follow the call order.
@@ -516,18 +516,18 @@ namespace MenuXlsImport
         private void Import_menu_Click(object sender, EventArgs e)
         {
       
-            OpenFileDialog saveFileDialog = new OpenFileDialog();
-            saveFileDialog.InitialDirectory = "C:\\";
-            saveFileDialog.Filter = "excel xls|*.xls";
-            saveFileDialog.FileName = "*.xls";
-            saveFileDialog.DefaultExt = "xls";
-            saveFileDialog.Title = "Open File";
-            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = "C:\\";
+            openFileDialog.Filter = "excel xls|*.xls";
+            openFileDialog.FileName = "*.xls";
+            openFileDialog.DefaultExt = "xls";
+            openFileDialog.Title = "Open File";
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                
 
 
-                ExcelOP excel =new ExcelOP(saveFileDialog.FileName);
+                ExcelOP excel =new ExcelOP(openFileDialog.FileName);
 
                 // Sheet 0 feeds products and sheet 2 feeds products_ext. Sheet 1 (sheet3 below)
                 // holds the names and category. All three are read at the same row number i, so
@@ -850,17 +850,17 @@ namespace MenuXlsImport
         /// <param name="e"></param>
         private void button3_Click(object sender, EventArgs e)
         {
-            OpenFileDialog saveFileDialog = new OpenFileDialog();
-            saveFileDialog.InitialDirectory = "C:\\";
-            saveFileDialog.Filter = "sql|*.sql";
-            saveFileDialog.FileName = "*.sql";
-            saveFileDialog.DefaultExt = "sql";
-            saveFileDialog.Title = "Import SQL";
-            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = "C:\\";
+            openFileDialog.Filter = "sql|*.sql";
+            openFileDialog.FileName = "*.sql";
+            openFileDialog.DefaultExt = "sql";
+            openFileDialog.Title = "Import SQL";
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The chosen file is rewritten on disk before import, so the user's file is
                 // changed in place.
-                string path = saveFileDialog.FileName;
+                string path = openFileDialog.FileName;
 
                 //强制替换掉插入语句中的'System.Byte[];'为''
                 string text = File.ReadAllText(path);
