@@ -546,30 +546,30 @@ namespace MenuXlsImport
                 List<MySqlParameter> myParams= new List<MySqlParameter>();
                 List<MySqlParameter> myParams2 = new List<MySqlParameter>();
                 List<MySqlParameter> myParams3 = new List<MySqlParameter>();
-                var parameterList = new List<string>();
                 var columnList = new List<string>();
-                var parameterList2 = new List<string>();
+                var parameterList = new List<string>();
                 var columnList2 = new List<string>();
+                var parameterList2 = new List<string>();
                 // Row 1 of each sheet gives the target column names. Each name is wrapped in
                 // backticks, and any backtick inside it is doubled. Values are passed as
                 // positional parameters. For example, a header "price" in column 3 becomes `price`
                 // and is bound to @p3.
                 for (int i = 1; i <= columns; i++)
                 {
-                    parameterList.Add("`" + (sheet.Range[ExcelOP.IndexToColumn(i) + 1].Value ?? "").Replace("`", "``") + "`");
-                    columnList.Add("@p" + i);
+                    columnList.Add("`" + (sheet.Range[ExcelOP.IndexToColumn(i) + 1].Value ?? "").Replace("`", "``") + "`");
+                    parameterList.Add("@p" + i);
                 }
                 for (int i = 1; i <= columns2; i++)
                 {
-                    parameterList2.Add("`" + (sheet2.Range[ExcelOP.IndexToColumn(i) + 1].Value ?? "").Replace("`", "``") + "`");
-                    columnList2.Add("@p" + i);
+                    columnList2.Add("`" + (sheet2.Range[ExcelOP.IndexToColumn(i) + 1].Value ?? "").Replace("`", "``") + "`");
+                    parameterList2.Add("@p" + i);
                 }
-                var columnString = string.Join(",", columnList);
                 var parameterString = string.Join(",", parameterList);
-                var columnString2 = string.Join(",", columnList2);
+                var columnString = string.Join(",", columnList);
                 var parameterString2 = string.Join(",", parameterList2);
-                string sql = "insert into products (" + parameterString + ") values(" + columnString + ")";
-                string sql2 = "insert into products_ext (" + parameterString2 + ") values(" + columnString2 + ")";
+                var columnString2 = string.Join(",", columnList2);
+                string sql = "insert into products (" + columnString + ") values(" + parameterString + ")";
+                string sql2 = "insert into products_ext (" + columnString2 + ") values(" + parameterString2 + ")";
                 // Data starts at row 2 because row 1 holds the column names. The loop runs to
                 // rows, the last row of the products or the names sheet, whichever is further.
                 for (int i = 2; i <= rows; i++)
