@@ -42,9 +42,9 @@ namespace MenuXlsImport
             {
                 ExcelOP excel = new ExcelOP(saveFileDialog.FileName);
                 Dictionary<string, string> dic = new Dictionary<string, string>();
-                string[] name1 = MySqlHelper.GetColumnName(MySqlHelper.Conn, "categories").Split(',');
+                string[] columnNames = MySqlHelper.GetColumnName(MySqlHelper.Conn, "categories").Split(',');
                 int i = 0;
-                foreach (string s in name1)
+                foreach (string s in columnNames)
                 {
                     // Builds header cell addresses from a 1-based column index. For example, the
                     // first column gives "A1" and the third gives "C1". Each key holds one column
@@ -58,10 +58,10 @@ namespace MenuXlsImport
                 dic2.Add("B1", "english_name");
                 dic2.Add("C1", "chinese_name");
 
-                ArrayList arrylist = new ArrayList();
-                arrylist.Add(dic);
-                arrylist.Add(dic2);
-                excel.FillSheet(arrylist);
+                ArrayList sheets = new ArrayList();
+                sheets.Add(dic);
+                sheets.Add(dic2);
+                excel.FillSheet(sheets);
             }
         }
         /// <summary>
@@ -489,9 +489,9 @@ namespace MenuXlsImport
             {
                 ExcelOP excel = new ExcelOP(saveFileDialog.FileName);
                 Dictionary<string, string> dic = new Dictionary<string, string>();
-                string[] name1 = MySqlHelper.GetColumnName(MySqlHelper.Conn, "products").Split(',');
+                string[] columnNames = MySqlHelper.GetColumnName(MySqlHelper.Conn, "products").Split(',');
                 int i = 0;
-                foreach (string s in name1)
+                foreach (string s in columnNames)
                 {
                     // Same header layout as the group export, but built from the products table
                     // columns.
@@ -502,10 +502,10 @@ namespace MenuXlsImport
                 dic2.Add("B1", "english_name");
                 dic2.Add("C1", "chinese_name");
                 dic2.Add("D1", "categories_id");
-                ArrayList arrylist = new ArrayList();
-                arrylist.Add(dic);
-                arrylist.Add(dic2);
-                excel.FillSheet(arrylist);
+                ArrayList sheets = new ArrayList();
+                sheets.Add(dic);
+                sheets.Add(dic2);
+                excel.FillSheet(sheets);
             }
         }
         /// <summary>
