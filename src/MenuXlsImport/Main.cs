@@ -113,7 +113,6 @@ namespace MenuXlsImport
                 {
                     return;
                 }
-                int columns = sheet.Columns.Length;
                 int rows = sheet.Rows.Length;
                 // The loop starts at row 1, so the first row is parsed as data too. A text header
                 // in column 1 would make uint.Parse throw.
@@ -153,7 +152,6 @@ namespace MenuXlsImport
             {
                 return;
             }
-            int columns = sheet.Columns.Length;
             int rows = sheet.Rows.Length;
             for (int i = 1; i <= rows; i++)
             {
@@ -222,7 +220,6 @@ namespace MenuXlsImport
             {
                 return;
             }
-            int columns = sheet.Columns.Length;
             int rows = sheet.Rows.Length;
             for (int i = 1; i <= rows; i++)
             {
@@ -283,7 +280,6 @@ namespace MenuXlsImport
             {
                 return;
             }
-            int columns = sheet.Columns.Length;
             int rows = sheet.Rows.Length;
             for (int i = 1; i <= rows; i++)
             {
@@ -300,9 +296,9 @@ namespace MenuXlsImport
                     dbValue.FontColor = sheet.Range[i, 5].Value;
                     dbValue.BgColor = sheet.Range[i, 6].Value;
                     // Tax is stored as the raw cell text, without any parsing.
-                    dbValue.Tax = (sheet.Range[i, 7].Value);
+                    dbValue.Tax = sheet.Range[i, 7].Value;
                     dbValue.Status = sbyte.Parse(sheet.Range[i, 8].Value);
-                    dbValue.ItemCode = sheet.Range[i, 9].Value.ToString();
+                    dbValue.ItemCode = sheet.Range[i, 9].Value;
                     MenuItems menuItems = MySqlORM.DB.GetRepository<MenuItems>().InsertOrUpdate(dbValue);
                     List<LanguageList> LanguageLists = new List<LanguageList>();
 
@@ -363,7 +359,6 @@ namespace MenuXlsImport
             {
                 return;
             }
-            int columns = sheet.Columns.Length;
             int rows = sheet.Rows.Length;
             for (int i = 1; i <= rows; i++)
             {
@@ -424,7 +419,6 @@ namespace MenuXlsImport
             {
                 return;
             }
-            int columns = sheet.Columns.Length;
             int rows = sheet.Rows.Length;
             for (int i = 1; i <= rows; i++)
             {
