@@ -49,7 +49,7 @@ namespace MenuXlsImport
                     // Builds header cell addresses from a 1-based column index. For example, the
                     // first column gives "A1" and the third gives "C1". Each key holds one column
                     // name of the categories table.
-                    dic.Add(ExcelOP.IndexToColumn(++i) + 1 + "", s);
+                    dic.Add(ExcelOP.IndexToColumn(++i) + 1, s);
                 }
                 Dictionary<string, string> dic2 = new Dictionary<string, string>();
                 // The second dictionary writes fixed header names into the same A1..C1 cells.
@@ -489,7 +489,7 @@ namespace MenuXlsImport
                 {
                     // Same header layout as the group export, but built from the products table
                     // columns.
-                    dic.Add(ExcelOP.IndexToColumn(++i) + 1 + "", s);
+                    dic.Add(ExcelOP.IndexToColumn(++i) + 1, s);
                 }
                 Dictionary<string, string> dic2 = new Dictionary<string, string>();
                 dic2.Add("A1", "products_id");
