@@ -18,13 +18,13 @@ namespace MenuXlsImport.Entity.Menus
         [JsonProperty, Column(Name = "name", DbType = "varchar(45)")]
         public String Name { get; set; } = "";
         /// <summary>
-        /// new UInt32() is 0, so Priority and Sort default to 0 rather than the 10000 used
+        /// Priority and Sort default to 0 rather than the 10000 used
         /// elsewhere.
         /// </summary>
         [JsonProperty, Column(Name = "priority")]
-        public UInt32? Priority { get; set; } = new UInt32();
+        public UInt32? Priority { get; set; } = 0;
         [JsonProperty, Column(Name = "sort")]
-        public UInt32? Sort { get; set; } = new UInt32();
+        public UInt32? Sort { get; set; } = 0;
         /// <summary>
         /// The ORM does not insert or update these timestamps.
         /// </summary>
